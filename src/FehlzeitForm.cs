@@ -519,7 +519,9 @@ namespace ZensuraCE
 			string aktuell;
 			if(EingabenErlaubenCb.Checked&(AnwesenheitGrid.CurrentCell.ColumnNumber>0))
 			{
-        
+				// The desktop grid opens an edit box over the tapped cell; ending it shows the new
+				// mark and lets the next tap reach this handler.
+				AnwesenheitGrid.EndEdit(Data.TABGridStyle.GridColumnStyles[AnwesenheitGrid.CurrentCell.ColumnNumber],AnwesenheitGrid.CurrentCell.RowNumber,true);
 				aktuell=Data.AnwesenheitTAB.Rows[AnwesenheitGrid.CurrentCell.RowNumber][AnwesenheitGrid.CurrentCell.ColumnNumber].ToString();
                 // Grid column c maps to array column GridColumnOffset-1+c. The column's flag is
                 // set to Y before the mark is changed.
