@@ -49,12 +49,13 @@ public class AnwesenheitTests : IDisposable
 		((Button)Knopf(f, knopf)).PerformClick();
 	}
 
-	static string[] Kopf(FehlzeitForm f)
+	static string[] Kopf()
 	{
 		return Data.TABGridStyle.GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.HeaderText).ToArray();
 	}
 
-	// Runs the action and answers each modal window that it opens in turn; returns their messages.
+	// Runs the action and answers each modal window that it opens in turn; returns their messages
+	// (Mono's message box keeps its text in msgbox_text, another window gives its title).
 	static string[] Modal(Action action, params DialogResult[] antworten)
 	{
 		List<string> texte = new List<string>();
@@ -76,6 +77,7 @@ public class AnwesenheitTests : IDisposable
 		return texte.ToArray();
 	}
 
+	// A tap: the grid makes the cell current, then raises MouseUp.
 	static void Tippe(FehlzeitForm f, int zeile, int spalte)
 	{
 		f.AnwesenheitGrid.CurrentCell = new DataGridCell(zeile, spalte);
@@ -93,7 +95,7 @@ public class AnwesenheitTests : IDisposable
 
 		Zeige();
 		Assert.Equal(Heute(0), Datum(form).Text);
-		Assert.Equal(new[] { "Name" }, Kopf(form));
+		Assert.Equal(new[] { "Name" }, Kopf());
 		Assert.Equal(5, Data.AnwesenheitTAB.Rows.Count);
 		Assert.Equal("Bauer Anna     ", Data.AnwesenheitTAB.Rows[0]["Name"]);
 		Assert.Equal("Müller-Lüdensch", Data.AnwesenheitTAB.Rows[2]["Name"]);
@@ -103,7 +105,7 @@ public class AnwesenheitTests : IDisposable
 	public void ZeigeHoechstensSechsTageAbDemGetipptenDatum()
 	{
 		Tippe(Zeige(), "02.12.2026", "Zeige:");
-		Assert.Equal(new[] { "Name", "02", "03", "04", "07", "08", "09" }, Kopf(form));
+		Assert.Equal(new[] { "Name", "02", "03", "04", "07", "08", "09" }, Kopf());
 		Assert.Equal(1, Data.GridColumnOffset);
 		for(int c = 1; c <= 6; c++)
 			Assert.Equal(Data.Absenz[1, c], Data.AnwesenheitTAB.Rows[1][c]);
@@ -117,7 +119,7 @@ public class AnwesenheitTests : IDisposable
 		Assert.Equal("02.12.2026", Datum(form).Text);
 		Tippe(form, "01.12.2026", "<");
 		Assert.Equal("30.11.2026", Datum(form).Text);
-		Assert.Equal(new[] { "Name" }, Kopf(form));
+		Assert.Equal(new[] { "Name" }, Kopf());
 
 		((Button)form.Controls.Cast<Control>().Single(c => c.Width == 8)).PerformClick();
 		Assert.Equal(Heute(0), Datum(form).Text);
@@ -132,7 +134,7 @@ public class AnwesenheitTests : IDisposable
 		for(int i = 0; i < 5; i++)
 			Assert.Equal("P", Data.Absenz[i, 8]);
 		Assert.Equal(Heute(-4), Datum(form).Text);
-		Assert.Equal(new[] { "Name", Heute(0).Substring(0, 2) }, Kopf(form));
+		Assert.Equal(new[] { "Name", Heute(0).Substring(0, 2) }, Kopf());
 		Assert.Equal(8, Data.GridColumnOffset);
 	}
 
@@ -149,7 +151,7 @@ public class AnwesenheitTests : IDisposable
 		Assert.Equal(7, Data.NrOfAbsenzen);
 		Assert.Equal(new[] { "3" }, Data.DeletedAbsenznr.Take(Data.NrOfDeletedAbsenzen));
 		Assert.Equal(new[] { "04.12.2026", "4", "E" }, new[] { Data.Absenzdatum[2], Data.Absenznr[2], Data.Absenz[3, 2] });
-		Assert.Equal(new[] { "Name", "04", "07", "08", "09", "10" }, Kopf(form));
+		Assert.Equal(new[] { "Name", "04", "07", "08", "09", "10" }, Kopf());
 
 		Assert.Equal("Anwesenheitsspalte nicht gefunden", Modal(loesch, DialogResult.Yes, DialogResult.OK)[1]);
 		Assert.Equal(7, Data.NrOfAbsenzen);
