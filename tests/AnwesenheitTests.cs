@@ -41,6 +41,13 @@ public class AnwesenheitTests : IDisposable
 
 	static Control Knopf(Form f, string text) { return f.Controls.Cast<Control>().First(c => c.Text == text); }
 
+	// The grid from 01.12.2026 on, with "Klickeingabe" checked.
+	void ZeigeMitKlickeingabe()
+	{
+		Tippe(Zeige(), "01.12.2026", "Zeige:");
+		((CheckBox)Knopf(form, "Klickeingabe")).Checked = true;
+	}
+
 	static TextBox Datum(Form f) { return f.Controls.OfType<TextBox>().Single(); }
 
 	static void Tippe(FehlzeitForm f, string datum, string knopf)
@@ -161,8 +168,7 @@ public class AnwesenheitTests : IDisposable
 	[Fact]
 	public void KlickeingabeDurchlaeuftDieKuerzel()
 	{
-		Tippe(Zeige(), "01.12.2026", "Zeige:");
-		((CheckBox)Knopf(form, "Klickeingabe")).Checked = true;
+		ZeigeMitKlickeingabe();
 		TextBox box = ((DataGridTextBoxColumn)Data.TABGridStyle.GridColumnStyles[2]).TextBox;
 		foreach(string kuerzel in new[] { "F", "S", "E", "P" })
 		{
@@ -190,8 +196,7 @@ public class AnwesenheitTests : IDisposable
 	[Fact]
 	public void ZurueckSchliesstUndNeuesFormularZeigtAenderungen()
 	{
-		Tippe(Zeige(), "01.12.2026", "Zeige:");
-		((CheckBox)Knopf(form, "Klickeingabe")).Checked = true;
+		ZeigeMitKlickeingabe();
 		Tippe(form, 1, 1);
 		((Button)Knopf(form, "Zurück")).PerformClick();
 		Assert.False(form.Visible);
@@ -229,8 +234,7 @@ public class AnwesenheitTests : IDisposable
 	[Fact]
 	public void SpeichernUndOeffnenBehaeltDieAenderungen()
 	{
-		Tippe(Zeige(), "01.12.2026", "Zeige:");
-		((CheckBox)Knopf(form, "Klickeingabe")).Checked = true;
+		ZeigeMitKlickeingabe();
 		Tippe(form, 4, 3);
 		((Button)Knopf(form, "Neu")).PerformClick();
 		Modal(() => Tippe(form, "01.12.2026", "Lösch"), DialogResult.Yes);
