@@ -374,12 +374,17 @@ namespace ZensuraCE
 		#endregion
 
 		/// <summary>
-		/// Parses the typed date; text that is not a date makes Convert.ToDateTime throw.
+		/// Parses the typed date; text that is not a date shows a message and changes nothing.
 		/// </summary>
 		private void ShowBtn_Click(object sender, System.EventArgs e)
 		{
-			
-			ShowDates(Convert.ToDateTime(AbDatum.Text));
+			DateTime dat;
+			if(!DateTime.TryParse(AbDatum.Text,out dat))
+			{
+				MessageBox.Show("Ungültiges Datum");
+				return;
+			}
+			ShowDates(dat);
 			
 		}
 
@@ -389,13 +394,25 @@ namespace ZensuraCE
 		/// </summary>
 		private void BackBtn_Click(object sender, System.EventArgs e)
 		{
-			Data.Datum=Convert.ToDateTime(AbDatum.Text).AddDays(-1);
+			DateTime dat;
+			if(!DateTime.TryParse(AbDatum.Text,out dat))
+			{
+				MessageBox.Show("Ungültiges Datum");
+				return;
+			}
+			Data.Datum=dat.AddDays(-1);
 			AbDatum.Text=Data.Datum.ToShortDateString(); 
 		}
 
 		private void ForwardBtn_Click(object sender, System.EventArgs e)
 		{
-			Data.Datum=Convert.ToDateTime(AbDatum.Text).AddDays(1);
+			DateTime dat;
+			if(!DateTime.TryParse(AbDatum.Text,out dat))
+			{
+				MessageBox.Show("Ungültiges Datum");
+				return;
+			}
+			Data.Datum=dat.AddDays(1);
 			AbDatum.Text=Data.Datum.ToShortDateString(); 
 		}
 
@@ -429,7 +446,13 @@ namespace ZensuraCE
 		/// </summary>
 		private void DelDateBtn_Click(object sender, System.EventArgs e)
 		{
-			Data.Datum=Convert.ToDateTime(AbDatum.Text);
+			DateTime dat;
+			if(!DateTime.TryParse(AbDatum.Text,out dat))
+			{
+				MessageBox.Show("Ungültiges Datum");
+				return;
+			}
+			Data.Datum=dat;
 			ShowDates(Data.Datum); 
 			string prompt = "Wollen Sie die Anwesenheitsspalte vom " + AbDatum.Text + " wirklich löschen?";
 			string title = "Warnung";

@@ -116,6 +116,9 @@ public class AnwesenheitTests : IDisposable
 		Assert.Equal(1, Data.GridColumnOffset);
 		for(int c = 1; c <= 6; c++)
 			Assert.Equal(Data.Absenz[1, c], Data.AnwesenheitTAB.Rows[1][c]);
+
+		Assert.Equal(new[] { "Ungültiges Datum" }, Modal(() => Tippe(form, "abc", "Zeige:"), DialogResult.OK));
+		Assert.Equal(7, Kopf().Length);
 	}
 
 	[Fact]
@@ -127,6 +130,9 @@ public class AnwesenheitTests : IDisposable
 		Tippe(form, "01.12.2026", "<");
 		Assert.Equal("30.11.2026", Datum(form).Text);
 		Assert.Equal(new[] { "Name" }, Kopf());
+		foreach(string knopf in new[] { "<", ">" })
+			Assert.Equal(new[] { "Ungültiges Datum" }, Modal(() => Tippe(form, "abc", knopf), DialogResult.OK));
+		Assert.Equal("abc", Datum(form).Text);
 
 		((Button)form.Controls.Cast<Control>().Single(c => c.Width == 8)).PerformClick();
 		Assert.Equal(Heute(0), Datum(form).Text);
@@ -163,6 +169,9 @@ public class AnwesenheitTests : IDisposable
 		Assert.Equal("Anwesenheitsspalte nicht gefunden", Modal(loesch, DialogResult.Yes, DialogResult.OK)[1]);
 		Assert.Equal(7, Data.NrOfAbsenzen);
 		Assert.Equal(1, Data.NrOfDeletedAbsenzen);
+
+		Assert.Equal(new[] { "Ungültiges Datum" }, Modal(() => Tippe(form, "abc", "Lösch"), DialogResult.OK));
+		Assert.Equal(7, Data.NrOfAbsenzen);
 	}
 
 	[Fact]
