@@ -129,6 +129,8 @@ namespace ZensuraCE
 			// A start date past a fixed far-future limit leaves only the empty Name column.
 			if(dat>Convert.ToDateTime("01.01.2999"))
 			{
+				AnwesenheitGrid.Visible=true;
+				Cursor.Current=Cursors.Default;
 				return;
 			}
 
