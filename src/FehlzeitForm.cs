@@ -172,6 +172,9 @@ namespace ZensuraCE
 							Data.TABGridStyle.GridColumnStyles.Add(new DataGridTextBoxColumn());
 							Data.TABGridStyle.GridColumnStyles[a].Width = 20; 
 							Data.TABGridStyle.GridColumnStyles[a].HeaderText = CaptionStr;
+							// Marks change only by a tap, which also writes Data.Absenz; text typed
+							// into the desktop grid's edit box would reach the table alone.
+							Data.TABGridStyle.GridColumnStyles[a].ReadOnly = true;
 							Data.TABGridStyle.GridColumnStyles[a].MappingName = AbsenzStr; 
 							AnwesenheitGrid.TableStyles.Add(Data.TABGridStyle);
 
@@ -535,14 +538,15 @@ namespace ZensuraCE
 
 
 		/// <summary>
-		/// Works only when click entry is checked and a day column is current. It cycles the mark
-		/// present, missing, late, reason and back to present; any other value, including an empty
-		/// cell, becomes present. Each change goes to both the visible cell and Data.Absenz.
+		/// Works only when click entry is checked and a person's day cell is current, not one in the
+		/// desktop grid's empty new row. It cycles the mark present, missing, late, reason and back
+		/// to present; any other value, including an empty cell, becomes present. Each change goes
+		/// to both the visible cell and Data.Absenz.
 		/// </summary>
 		private void AnwesenheitGrid_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			string aktuell;
-			if(EingabenErlaubenCb.Checked&(AnwesenheitGrid.CurrentCell.ColumnNumber>0))
+			if(EingabenErlaubenCb.Checked&(AnwesenheitGrid.CurrentCell.ColumnNumber>0)&(AnwesenheitGrid.CurrentCell.RowNumber<Data.NrOfPersonen))
 			{
 				// The desktop grid opens an edit box over the tapped cell; ending it shows the new
 				// mark and lets the next tap reach this handler.

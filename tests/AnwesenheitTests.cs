@@ -191,12 +191,17 @@ public class AnwesenheitTests : IDisposable
 	}
 
 	[Fact]
-	public void OhneKlickeingabeOderAufDemNamenAendertEinTippNichts()
+	public void OhneKlickeingabeAufDemNamenOderInDerLeerenZeileAendertNichts()
 	{
 		Tippe(Zeige(), "01.12.2026", "Zeige:");
 		Tippe(form, 0, 1);
+		DataGridTextBoxColumn spalte = (DataGridTextBoxColumn)Data.TABGridStyle.GridColumnStyles[1];
+		form.AnwesenheitGrid.BeginEdit(spalte, 0);
+		spalte.TextBox.Text = "F";
+		form.AnwesenheitGrid.EndEdit(spalte, 0, false);
 		((CheckBox)Knopf(form, "Klickeingabe")).Checked = true;
 		Tippe(form, 0, 0);
+		Tippe(form, 5, 1);
 		Assert.Equal("P", Data.Absenz[0, 0]);
 		Assert.Equal("P", Data.AnwesenheitTAB.Rows[0][1]);
 		Assert.Equal("", Data.Absenzstr[0]);
