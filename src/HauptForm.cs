@@ -89,7 +89,8 @@ namespace ZensuraCE
 		#endregion
 
 		/// <summary>
-		/// Reads the chosen class file into Data; from then on it can be saved.
+		/// Reads the chosen class file into Data; from then on it can be saved. A file that cannot be
+		/// read as a class file leaves Data partly filled, so it cannot be saved then.
 		/// </summary>
 		private void OeffnenBtn_Click(object sender, System.EventArgs e)
 		{
@@ -97,8 +98,16 @@ namespace ZensuraCE
 			dialog.InitialDirectory = Application.StartupPath;
 			if(dialog.ShowDialog() == DialogResult.OK)
 			{
-				Klassendatei.Lesen(dialog.FileName);
-				SpeichernBtn.Enabled = true;
+				try
+				{
+					Klassendatei.Lesen(dialog.FileName);
+					SpeichernBtn.Enabled = true;
+				}
+				catch(Exception)
+				{
+					SpeichernBtn.Enabled = false;
+					MessageBox.Show("Die Datei ist keine Klassendatei.");
+				}
 			}
 		}
 

@@ -15,6 +15,7 @@ using ZensuraCE;
 public class AnwesenheitTests : IDisposable
 {
 	readonly string datei = Path.GetTempFileName();
+	readonly string andere = Path.GetTempFileName();
 	FehlzeitForm form;
 
 	public AnwesenheitTests()
@@ -28,6 +29,7 @@ public class AnwesenheitTests : IDisposable
 	{
 		if(form != null) form.Dispose();
 		File.Delete(datei);
+		File.Delete(andere);
 	}
 
 	static string Heute(int tage) { return DateTime.Today.AddDays(tage).ToShortDateString(); }
@@ -61,9 +63,10 @@ public class AnwesenheitTests : IDisposable
 		return Data.TABGridStyle.GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.HeaderText).ToArray();
 	}
 
-	// Runs the action and answers each modal window that it opens in turn; returns their messages
-	// (Mono's message box keeps its text in msgbox_text, another window gives its title).
-	static string[] Modal(Action action, params DialogResult[] antworten)
+	// Runs the action and answers each modal window that it opens in turn, a file dialog with a
+	// path; returns their messages (Mono's message box keeps its text in msgbox_text, another
+	// window gives its title).
+	static string[] Modal(Action action, params object[] antworten)
 	{
 		List<string> texte = new List<string>();
 		Form letztes = null;
@@ -76,7 +79,12 @@ public class AnwesenheitTests : IDisposable
 			letztes = f;
 			var feld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 			texte.Add(feld == null ? f.Text : (string)feld.GetValue(f));
-			f.DialogResult = antworten[texte.Count - 1];
+			if(antworten[texte.Count - 1] is string)
+			{
+				f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)antworten[texte.Count - 1];
+				((Button)Knopf(f, "Open")).PerformClick();
+			}
+			else f.DialogResult = (DialogResult)antworten[texte.Count - 1];
 		};
 		t.Start();
 		action();
@@ -239,6 +247,12 @@ public class AnwesenheitTests : IDisposable
 		using(HauptForm haupt = new HauptForm())
 		{
 			haupt.Show();
+			Assert.False(Knopf(haupt, "Speichern").Enabled);
+			Action oeffnen = ((Button)Knopf(haupt, "Öffnen")).PerformClick;
+			Modal(oeffnen, datei);
+			Assert.True(Knopf(haupt, "Speichern").Enabled);
+			File.WriteAllLines(andere, Enumerable.Repeat("Notiz", 8));
+			Assert.Equal(new[] { "Open", "Die Datei ist keine Klassendatei." }, Modal(oeffnen, andere, DialogResult.OK));
 			Assert.False(Knopf(haupt, "Speichern").Enabled);
 			foreach(string knopf in new[] { "Anwesenheit", "Hilfe" })
 				Assert.Equal(new[] { knopf }, Modal(((Button)Knopf(haupt, knopf)).PerformClick, DialogResult.Cancel));
