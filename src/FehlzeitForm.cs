@@ -379,14 +379,24 @@ namespace ZensuraCE
 		#endregion
 
 		/// <summary>
-		/// Parses the typed date; text that is not a date shows a message and changes nothing.
+		/// Parses the typed date for the buttons that read it; text that is not a date shows a
+		/// message, and the button then changes nothing.
 		/// </summary>
+		private bool GetipptesDatum(out DateTime dat)
+		{
+			if(DateTime.TryParse(AbDatum.Text,out dat))
+			{
+				return true;
+			}
+			MessageBox.Show("Ungültiges Datum");
+			return false;
+		}
+
 		private void ShowBtn_Click(object sender, System.EventArgs e)
 		{
 			DateTime dat;
-			if(!DateTime.TryParse(AbDatum.Text,out dat))
+			if(!GetipptesDatum(out dat))
 			{
-				MessageBox.Show("Ungültiges Datum");
 				return;
 			}
 			ShowDates(dat);
@@ -400,9 +410,8 @@ namespace ZensuraCE
 		private void BackBtn_Click(object sender, System.EventArgs e)
 		{
 			DateTime dat;
-			if(!DateTime.TryParse(AbDatum.Text,out dat))
+			if(!GetipptesDatum(out dat))
 			{
-				MessageBox.Show("Ungültiges Datum");
 				return;
 			}
 			Data.Datum=dat.AddDays(-1);
@@ -412,9 +421,8 @@ namespace ZensuraCE
 		private void ForwardBtn_Click(object sender, System.EventArgs e)
 		{
 			DateTime dat;
-			if(!DateTime.TryParse(AbDatum.Text,out dat))
+			if(!GetipptesDatum(out dat))
 			{
-				MessageBox.Show("Ungültiges Datum");
 				return;
 			}
 			Data.Datum=dat.AddDays(1);
@@ -452,9 +460,8 @@ namespace ZensuraCE
 		private void DelDateBtn_Click(object sender, System.EventArgs e)
 		{
 			DateTime dat;
-			if(!DateTime.TryParse(AbDatum.Text,out dat))
+			if(!GetipptesDatum(out dat))
 			{
-				MessageBox.Show("Ungültiges Datum");
 				return;
 			}
 			Data.Datum=dat;
