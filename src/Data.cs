@@ -41,7 +41,7 @@ namespace ZensuraCE
     public static string LateString;
 
     public static string PocketZensuraFileVersion;
-    public static string OrginalFileName;
+    public static string OriginalFileName;
     public static string Subject;
 
     //Anzahl Notenblöcke (Gruppen)
@@ -67,7 +67,7 @@ namespace ZensuraCE
     // im PocketZensura Bezeichnung der Halbjahres- bzw. Jahres-Schnitte
     public static string[] SchnittCaption = new string[MaxNrOfSchnitten];
     // im PocketZensura Verwaltungsnummer, Nachname, Vorname und Geschlecht
-    public static string[] PesonId = new string[MaxNrOfPersonen];
+    public static string[] PersonId = new string[MaxNrOfPersonen];
     public static string[] Nachname = new string[MaxNrOfPersonen];
     public static string[] Vorname = new string[MaxNrOfPersonen];
     public static string[] Geburtstag = new string[MaxNrOfPersonen];

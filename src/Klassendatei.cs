@@ -19,7 +19,7 @@ namespace ZensuraCE
 			using(StreamReader r = new StreamReader(datei))
 			{
 				Data.PocketZensuraFileVersion = r.ReadLine();
-				Data.OrginalFileName = r.ReadLine();
+				Data.OriginalFileName = r.ReadLine();
 				Data.Subject = r.ReadLine();
 				Data.PresenceString = r.ReadLine();
 				Data.MissingString = r.ReadLine();
@@ -28,7 +28,7 @@ namespace ZensuraCE
 				Data.NrOfPersonen = Convert.ToInt32(r.ReadLine());
 				for(int i=0;i<Data.NrOfPersonen;i++)
 				{
-					Data.PesonId[i] = r.ReadLine();
+					Data.PersonId[i] = r.ReadLine();
 					Data.Nachname[i] = r.ReadLine();
 					Data.Vorname[i] = r.ReadLine();
 				}
@@ -60,7 +60,7 @@ namespace ZensuraCE
 			using(StreamWriter w = new StreamWriter(datei))
 			{
 				w.WriteLine(Data.PocketZensuraFileVersion);
-				w.WriteLine(Data.OrginalFileName);
+				w.WriteLine(Data.OriginalFileName);
 				w.WriteLine(Data.Subject);
 				w.WriteLine(Data.PresenceString);
 				w.WriteLine(Data.MissingString);
@@ -69,7 +69,7 @@ namespace ZensuraCE
 				w.WriteLine(Data.NrOfPersonen);
 				for(int i=0;i<Data.NrOfPersonen;i++)
 				{
-					w.WriteLine(Data.PesonId[i]);
+					w.WriteLine(Data.PersonId[i]);
 					w.WriteLine(Data.Nachname[i]);
 					w.WriteLine(Data.Vorname[i]);
 				}
