@@ -24,7 +24,7 @@ namespace ZensuraCE
     public const int MaxNrOfNoten            = 10; //Zeilen pro Gruppe im PocketZensura
     public const int MaxNrOfAbsenzen         = 100; //Anzahl Absenzfelder im PocketZensura
     /// <summary>
-    /// Matches the 15-character cut that the attendance grid applies to names.
+    /// The length to which the attendance grid cuts names.
     /// </summary>
     public const int AnwesenheitNamenlaenge  = 15;
     public const int MaxAnwesenheitsDatenShow= 5;

@@ -62,7 +62,7 @@ namespace ZensuraCE
 			Data.Datum = DateTime.Now;
 			AbDatum.Text = Data.Datum.ToShortDateString();
 			
-			Data.NameColumn.MaxLength = 15; 
+			Data.NameColumn.MaxLength = Data.AnwesenheitNamenlaenge; 
 			Data.NameColumn.ReadOnly = true;
 			Data.NameColumn.DataType = System.Type.GetType("System.String"); 
 			Data.AnwesenheitTAB.Columns.Add(Data.NameColumn);
@@ -140,7 +140,7 @@ namespace ZensuraCE
 				// The name is padded with spaces and cut to 15 characters, so a 10-character name
 				// gets five trailing spaces and a 20-character name loses its last five.
 				AbsenzStr=Data.Nachname[i].Trim()+" "+Data.Vorname[i]+"                     ";
-				AbsenzStr=AbsenzStr.Substring(0,15); 
+				AbsenzStr=AbsenzStr.Substring(0,Data.AnwesenheitNamenlaenge); 
 						
 				row = Data.AnwesenheitTAB.NewRow();
 				row["Name"]=AbsenzStr;
@@ -150,7 +150,7 @@ namespace ZensuraCE
 					Data.Datum2=Convert.ToDateTime(Data.Absenzdatum[j]);
 					// a is tested before it is increased, so up to six columns, C1 to C6, can be
 					// filled for each person.
-					if ((a<=5)&(Data.Datum2>=Data.Datum))
+					if ((a<=Data.MaxAnwesenheitsDatenShow)&(Data.Datum2>=Data.Datum))
 					
 					{
 						a++;
