@@ -11,8 +11,8 @@ namespace ZensuraCE
 {
 	public class HelpForm : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.TextBox textBox1;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.TextBox HilfeText;
+		private System.Windows.Forms.Button ZurueckBtn;
 
 		public HelpForm()
 		{
@@ -38,16 +38,16 @@ namespace ZensuraCE
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(HelpForm));
-			this.textBox1 = new System.Windows.Forms.TextBox();
-			this.button1 = new System.Windows.Forms.Button();
-			this.textBox1.AcceptsReturn = true;
-			this.textBox1.AcceptsTab = true;
-			this.textBox1.BackColor = System.Drawing.SystemColors.Info;
-			this.textBox1.Multiline = true;
-			this.textBox1.ReadOnly = true;
-			this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.textBox1.Size = new System.Drawing.Size(240, 256);
-			this.textBox1.Text = "Dieses Programm ist der kleine Bruder von Zensura®. Übertragen Sie Zensura-Datei" +
+			this.HilfeText = new System.Windows.Forms.TextBox();
+			this.ZurueckBtn = new System.Windows.Forms.Button();
+			this.HilfeText.AcceptsReturn = true;
+			this.HilfeText.AcceptsTab = true;
+			this.HilfeText.BackColor = System.Drawing.SystemColors.Info;
+			this.HilfeText.Multiline = true;
+			this.HilfeText.ReadOnly = true;
+			this.HilfeText.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.HilfeText.Size = new System.Drawing.Size(240, 256);
+			this.HilfeText.Text = "Dieses Programm ist der kleine Bruder von Zensura®. Übertragen Sie Zensura-Datei" +
 				"en auf Ihren Pocket PC (PDA), erfassen Sie damit im Unterricht Noten und überträ" +
 				"gen Sie diese wieder zurück auf den PC. Beachten Sie:  Noten müssen gemäß Ihrem " +
 				"Notensystem geschrieben werden (es erfolgt momentan keine Prüfung) Noten können " +
@@ -64,14 +64,14 @@ namespace ZensuraCE
 				"im Pocket-Ordner Programme\\PocketZensura (dort leider unsichtbar; besser in ande" +
 				"res Verzeichnis kopieren). Eine Sharewareversion von Zensura können Sie bei www." +
 				"PrideLix.example downloaden .";
-			this.button1.Location = new System.Drawing.Point(80, 264);
-			this.button1.Size = new System.Drawing.Size(80, 24);
-			this.button1.Text = "Zurück";
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.ZurueckBtn.Location = new System.Drawing.Point(80, 264);
+			this.ZurueckBtn.Size = new System.Drawing.Size(80, 24);
+			this.ZurueckBtn.Text = "Zurück";
+			this.ZurueckBtn.Click += new System.EventHandler(this.ZurueckBtn_Click);
 			this.BackColor = System.Drawing.Color.LemonChiffon;
 			this.ClientSize = new System.Drawing.Size(240, 288);
-			this.Controls.Add(this.button1);
-			this.Controls.Add(this.textBox1);
+			this.Controls.Add(this.ZurueckBtn);
+			this.Controls.Add(this.HilfeText);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Text = "Hilfe";
 
@@ -84,7 +84,7 @@ namespace ZensuraCE
 		/// <summary>
 		/// Closing the form is its only action; the help text cannot be edited.
 		/// </summary>
-		private void button1_Click(object sender, System.EventArgs e)
+		private void ZurueckBtn_Click(object sender, System.EventArgs e)
 		{
 			Close();
 		}
